@@ -8,10 +8,10 @@ namespace SELDAVO.WebApi
     {
         public static void PrepareRequest(IApiSettings settings, HttpClient request, ref string url)
         {
-            // Reads the private "handler" field of HttpMessageInvoker by reflection, assuming the
-            // client was built with an HttpClientHandler; any other handler type makes this cast
-            // throw.
-            var handler = (HttpClientHandler)typeof(HttpMessageInvoker).GetFields(BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance | BindingFlags.GetProperty | BindingFlags.FlattenHierarchy).FirstOrDefault(t => t.Name == "handler").GetValue(request);
+            // Reads the private handler field of HttpMessageInvoker by reflection ("handler" on .NET
+            // Framework, "_handler" on Mono), assuming the client was built with an
+            // HttpClientHandler; any other handler type makes this cast throw.
+            var handler = (HttpClientHandler)typeof(HttpMessageInvoker).GetFields(BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance | BindingFlags.GetProperty | BindingFlags.FlattenHierarchy).FirstOrDefault(t => t.Name == "handler" || t.Name == "_handler").GetValue(request);
             // Cookies are turned off so the header added below is sent as given rather than
             // replaced by the handler's cookie container.
             handler.UseCookies = false;

@@ -12,6 +12,26 @@ using System_Collections_ObjectModel = global::System.Collections.ObjectModel;
 
 namespace SELDAVO.WebApi
 {
+    public partial class AccountClient
+    {
+        public string BaseUrl { get; set; }
+    }
+
+    public partial class AdminClient
+    {
+        public string BaseUrl { get; set; }
+    }
+
+    public partial class ServerClient
+    {
+        public string BaseUrl { get; set; }
+    }
+
+    public partial class RepositoryClient
+    {
+        public string BaseUrl { get; set; }
+    }
+
     /// <summary>
     /// Login request body. UserName and Password must be present and non-null when reading JSON.
     /// RememberMe may be missing only when the JSON was written by hand; every key marked AllowNull
@@ -804,6 +824,78 @@ namespace SELDAVO.WebApi
         /// Protected virtual, so a subclass can intercept notifications. An override that does not
         /// call the base method stops PropertyChanged from firing for every property.
         /// </summary>
+        protected virtual void RaisePropertyChanged([global::System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            var handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new System_ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+    }
+
+    /// <summary>
+    /// One game server. ModSetId links it to a ModSetViewModel of the index.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "8.5.6255.20253")]
+    public class ServerViewModel : System_ComponentModel.INotifyPropertyChanged
+    {
+        private int? _serverId;
+        private string _name;
+        private int? _modSetId;
+    
+        [Newtonsoft_Json.JsonProperty("serverId", Required = Newtonsoft_Json.Required.AllowNull, NullValueHandling = Newtonsoft_Json.NullValueHandling.Ignore)]
+        public int? ServerId
+        {
+            get { return _serverId; }
+            set 
+            {
+                if (_serverId != value)
+                {
+                    _serverId = value;
+                    RaisePropertyChanged();
+                }
+            }
+        }
+    
+        [Newtonsoft_Json.JsonProperty("name", Required = Newtonsoft_Json.Required.AllowNull, NullValueHandling = Newtonsoft_Json.NullValueHandling.Ignore)]
+        public string Name
+        {
+            get { return _name; }
+            set 
+            {
+                if (_name != value)
+                {
+                    _name = value;
+                    RaisePropertyChanged();
+                }
+            }
+        }
+    
+        [Newtonsoft_Json.JsonProperty("modSetId", Required = Newtonsoft_Json.Required.AllowNull, NullValueHandling = Newtonsoft_Json.NullValueHandling.Ignore)]
+        public int? ModSetId
+        {
+            get { return _modSetId; }
+            set 
+            {
+                if (_modSetId != value)
+                {
+                    _modSetId = value;
+                    RaisePropertyChanged();
+                }
+            }
+        }
+    
+        public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public string ToJson() 
+        {
+            return Newtonsoft_Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static ServerViewModel FromJson(string data)
+        {
+            return Newtonsoft_Json.JsonConvert.DeserializeObject<ServerViewModel>(data);
+        }
+    
         protected virtual void RaisePropertyChanged([global::System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             var handler = PropertyChanged;
