@@ -15,6 +15,47 @@ namespace SELDAVO.WebApi
     public partial class AccountClient
     {
         public string BaseUrl { get; set; }
+
+        partial void PrepareRequest(System_Net_Http.HttpClient request, ref string url);
+
+        partial void ProcessResponse(System_Net_Http.HttpClient request, System_Net_Http.HttpResponseMessage response);
+
+        /// <summary>
+        /// Signs in; the session's cookie and XSRF token go into the settings for every client.
+        /// </summary>
+        public async System_Threading_Tasks.Task<CurrentUserContainerModel> LoginAsync(LoginViewModel model)
+        {
+            using (var client_ = new System_Net_Http.HttpClient())
+            {
+                var url_ = BaseUrl + "/api/Account/Login";
+                PrepareRequest(client_, ref url_);
+                var content_ = new System_Net_Http.StringContent(model.ToJson(), global::System.Text.Encoding.UTF8, "application/json");
+                using (var response_ = await client_.PostAsync(url_, content_).ConfigureAwait(false))
+                {
+                    ProcessResponse(client_, response_);
+                    await SwaggerException.ThrowUnlessOkAsync(response_, 400).ConfigureAwait(false);
+                    return CurrentUserContainerModel.FromJson(await response_.Content.ReadAsStringAsync().ConfigureAwait(false));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The signed-in user; its User is null when not signed in.
+        /// </summary>
+        public async System_Threading_Tasks.Task<CurrentUserContainerModel> GetCurrentUserAsync()
+        {
+            using (var client_ = new System_Net_Http.HttpClient())
+            {
+                var url_ = BaseUrl + "/api/Account/CurrentUser";
+                PrepareRequest(client_, ref url_);
+                using (var response_ = await client_.GetAsync(url_).ConfigureAwait(false))
+                {
+                    ProcessResponse(client_, response_);
+                    await SwaggerException.ThrowUnlessOkAsync(response_).ConfigureAwait(false);
+                    return CurrentUserContainerModel.FromJson(await response_.Content.ReadAsStringAsync().ConfigureAwait(false));
+                }
+            }
+        }
     }
 
     public partial class AdminClient
@@ -30,6 +71,55 @@ namespace SELDAVO.WebApi
     public partial class RepositoryClient
     {
         public string BaseUrl { get; set; }
+    }
+
+    /// <summary>
+    /// An answer of the web service with an unexpected status code.
+    /// </summary>
+    public class SwaggerException : global::System.Exception
+    {
+        public int StatusCode { get; private set; }
+
+        /// <summary>
+        /// The body of the answer, as text.
+        /// </summary>
+        public string Response { get; private set; }
+
+        public SwaggerException(string message, int statusCode, string response, global::System.Exception innerException)
+            : base(message, innerException)
+        {
+            StatusCode = statusCode;
+            Response = response;
+        }
+
+        /// <summary>
+        /// Returns on 200. An operation's error statuses throw SwaggerException&lt;ApiError&gt; with the
+        /// body read as ApiError; any other status throws SwaggerException.
+        /// </summary>
+        internal static async System_Threading_Tasks.Task ThrowUnlessOkAsync(System_Net_Http.HttpResponseMessage response, params int[] apiErrorStatuses)
+        {
+            var status = (int)response.StatusCode;
+            if (status == 200)
+                return;
+            var body = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+            if (System_Linq.Enumerable.Contains(apiErrorStatuses, status))
+                throw new SwaggerException<ApiError>("The web service answered with an error (" + status + ").", status, body, ApiError.FromJson(body), null);
+            throw new SwaggerException("The HTTP status code of the response was not expected (" + status + ").", status, body, null);
+        }
+    }
+
+    /// <summary>
+    /// An error answer whose body was read as TResult.
+    /// </summary>
+    public class SwaggerException<TResult> : SwaggerException
+    {
+        public TResult Result { get; private set; }
+
+        public SwaggerException(string message, int statusCode, string response, TResult result, global::System.Exception innerException)
+            : base(message, statusCode, response, innerException)
+        {
+            Result = result;
+        }
     }
 
     /// <summary>
