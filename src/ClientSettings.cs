@@ -63,5 +63,10 @@ namespace SELDAVO.WebApi
             _settings = settings;
             BaseUrl = "http://" + settings.ServerHost + ":" + settings.ServerHttpPort;
         }
+
+        partial void PrepareRequest(HttpClient request, ref string url)
+        {
+            RequestPreparer.PrepareRequest(_settings, request, ref url);
+        }
     }
 }

@@ -71,6 +71,74 @@ namespace SELDAVO.WebApi
     public partial class RepositoryClient
     {
         public string BaseUrl { get; set; }
+
+        partial void PrepareRequest(System_Net_Http.HttpClient request, ref string url);
+
+        partial void ProcessResponse(System_Net_Http.HttpClient request, System_Net_Http.HttpResponseMessage response);
+
+        /// <summary>
+        /// The mods, mod sets and servers for the signed-in user.
+        /// </summary>
+        public async System_Threading_Tasks.Task<RepositoryIndexViewModel> GetIndexAsync()
+        {
+            using (var client_ = new System_Net_Http.HttpClient())
+            {
+                var url_ = BaseUrl + "/api/Repository/Index";
+                PrepareRequest(client_, ref url_);
+                using (var response_ = await client_.GetAsync(url_).ConfigureAwait(false))
+                {
+                    ProcessResponse(client_, response_);
+                    await SwaggerException.ThrowUnlessOkAsync(response_, 401).ConfigureAwait(false);
+                    return RepositoryIndexViewModel.FromJson(await response_.Content.ReadAsStringAsync().ConfigureAwait(false));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Copies a file of the mod into destination chunk by chunk, reporting each chunk to the
+        /// progress handler, and the bytes of each whole second as its DownloadSpeed.
+        /// </summary>
+        public async System_Threading_Tasks.Task DownloadFileAsync(int modId, RepositoryFileType fileType, global::System.IO.Stream destination, IDownloadProgressHandler progressHandler)
+        {
+            using (var client_ = new System_Net_Http.HttpClient())
+            {
+                var url_ = BaseUrl + "/api/Repository/DownloadFile";
+                PrepareRequest(client_, ref url_);
+                var model = new FileDownloadRequestModel { ModId = modId, RepositoryFileType = (FileDownloadRequestModelRepositoryFileType)fileType };
+                var request_ = new System_Net_Http.HttpRequestMessage(System_Net_Http.HttpMethod.Post, url_)
+                {
+                    Content = new System_Net_Http.StringContent(model.ToJson(), global::System.Text.Encoding.UTF8, "application/json"),
+                };
+                using (var response_ = await client_.SendAsync(request_, System_Net_Http.HttpCompletionOption.ResponseHeadersRead).ConfigureAwait(false))
+                {
+                    ProcessResponse(client_, response_);
+                    await SwaggerException.ThrowUnlessOkAsync(response_, 400, 401, 404).ConfigureAwait(false);
+                    progressHandler.DownloadTask = response_.Content.Headers.ContentDisposition.FileName.Trim('"');
+                    progressHandler.DownloadSize = (ulong)response_.Content.Headers.ContentLength.GetValueOrDefault();
+                    var buffer = new byte[81920];
+                    ulong downloaded = 0;
+                    var second = global::System.Diagnostics.Stopwatch.StartNew();
+                    using (var body = await response_.Content.ReadAsStreamAsync().ConfigureAwait(false))
+                    {
+                        int read;
+                        while ((read = await body.ReadAsync(buffer, 0, buffer.Length).ConfigureAwait(false)) > 0)
+                        {
+                            await destination.WriteAsync(buffer, 0, read).ConfigureAwait(false);
+                            downloaded += (ulong)read;
+                            progressHandler.DownloadedAmount = downloaded;
+                            progressHandler.DownloadedTotalBytes += (ulong)read;
+                            DownloadProgressHandlerBase.BytesThisSecond += (ulong)read;
+                            if (second.ElapsedMilliseconds >= 1000)
+                            {
+                                progressHandler.DownloadSpeed = DownloadProgressHandlerBase.BytesThisSecond;
+                                DownloadProgressHandlerBase.BytesThisSecond = 0;
+                                second.Restart();
+                            }
+                        }
+                    }
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -984,6 +1052,63 @@ namespace SELDAVO.WebApi
         public static ServerViewModel FromJson(string data)
         {
             return Newtonsoft_Json.JsonConvert.DeserializeObject<ServerViewModel>(data);
+        }
+    
+        protected virtual void RaisePropertyChanged([global::System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            var handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new System_ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+    }
+
+    /// <summary>
+    /// Which file of which mod to download.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "8.5.6255.20253")]
+    public class FileDownloadRequestModel : System_ComponentModel.INotifyPropertyChanged
+    {
+        private int? _modId;
+        private FileDownloadRequestModelRepositoryFileType? _repositoryFileType;
+    
+        [Newtonsoft_Json.JsonProperty("modId", Required = Newtonsoft_Json.Required.AllowNull, NullValueHandling = Newtonsoft_Json.NullValueHandling.Ignore)]
+        public int? ModId
+        {
+            get { return _modId; }
+            set 
+            {
+                if (_modId != value)
+                {
+                    _modId = value;
+                    RaisePropertyChanged();
+                }
+            }
+        }
+    
+        [Newtonsoft_Json.JsonProperty("repositoryFileType", Required = Newtonsoft_Json.Required.AllowNull, NullValueHandling = Newtonsoft_Json.NullValueHandling.Ignore)]
+        public FileDownloadRequestModelRepositoryFileType? RepositoryFileType
+        {
+            get { return _repositoryFileType; }
+            set 
+            {
+                if (_repositoryFileType != value)
+                {
+                    _repositoryFileType = value;
+                    RaisePropertyChanged();
+                }
+            }
+        }
+    
+        public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public string ToJson() 
+        {
+            return Newtonsoft_Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static FileDownloadRequestModel FromJson(string data)
+        {
+            return Newtonsoft_Json.JsonConvert.DeserializeObject<FileDownloadRequestModel>(data);
         }
     
         protected virtual void RaisePropertyChanged([global::System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
