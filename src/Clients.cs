@@ -14,12 +14,12 @@ namespace SELDAVO.WebApi
         /// Every client is built from the same settings object, so a cookie or token stored there
         /// after login reaches all four.
         /// </summary>
-        public Clients(IApiSettings _settings)
+        public Clients(IApiSettings settings)
         {
-            this.AccountClient = new AccountClient(_settings);
-            this.AdminClient = new AdminClient(_settings);
-            this.ServerClient = new ServerClient(_settings);
-            this.RepositoryClient = new RepositoryClient(_settings);
+            this.AccountClient = new AccountClient(settings);
+            this.AdminClient = new AdminClient(settings);
+            this.ServerClient = new ServerClient(settings);
+            this.RepositoryClient = new RepositoryClient(settings);
         }
     }
 }
